@@ -96,16 +96,24 @@ namespace Legend2007XNA
             options.Indent = false;
             options.ConformanceLevel = ConformanceLevel.Document;
 
-            // XmlWriter.Create overwrites any existing Settings.sav.
-            XmlWriter writer = XmlWriter.Create(filename, options);
-            System.Xml.Serialization.XmlSerializer rr = new System.Xml.Serialization.XmlSerializer(typeof(List<PoleGameSetting>));
-            rr.Serialize(writer, settings);
+            XmlWriter writer = null;
+            try
+            {
+                // XmlWriter.Create overwrites any existing Settings.sav.
+                writer = XmlWriter.Create(filename, options);
+                System.Xml.Serialization.XmlSerializer rr = new System.Xml.Serialization.XmlSerializer(typeof(List<PoleGameSetting>));
+                rr.Serialize(writer, settings);
 
-            writer.Flush();
-            writer.Close();
+                writer.Flush();
+            }
+            finally
+            {
+                if (writer != null)
+                    writer.Close();
 
-            // Dispose the container, to commit changes
-            container.Dispose();
+                // Dispose the container, to commit changes
+                container.Dispose();
+            }
         }
 
         private static List<PoleGameSetting> DoLoadGame(StorageDevice device)

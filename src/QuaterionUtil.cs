@@ -21,11 +21,12 @@ namespace Legend2007XNA
             float uv = (float)Math.Sqrt((double)(v1.LengthSquared() * v2.LengthSquared()));
             float w = uv + d;
             // With nearly opposite vectors the cross product and w both vanish, so no axis can be
-            // taken from them. A fixed built-from-v1 quaternion with w = 0 (a half turn) is used
-            // instead.
+            // taken from them. A half turn (w = 0) about an axis perpendicular to v1 is used
+            // instead: in the ground plane unless v1 is nearly vertical.
             if (w < 0.0001f)
             {
-                Quaternion q0 = new Quaternion(-v1.Z, v1.Y, v1.X, 0.0f);
+                Vector3 axis = Math.Abs(v1.Y) < 0.9f ? new Vector3(-v1.Z, 0.0f, v1.X) : new Vector3(0.0f, -v1.Z, v1.Y);
+                Quaternion q0 = new Quaternion(axis.X, axis.Y, axis.Z, 0.0f);
                 q0.Normalize();
                 return q0;
             }

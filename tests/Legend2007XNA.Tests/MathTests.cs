@@ -90,11 +90,14 @@ namespace Legend2007XNA.Tests
             AssertNear(to, Rotate(from, QuaterionUtil.CreateFromFromTo(from, to)));
         }
 
-        [Fact]
-        public void OppositeDirectionsInTheGroundPlaneGiveAHalfTurn()
+        [Theory]
+        [InlineData(0.6f, 0f, 0.8f)]
+        [InlineData(0f, 1f, 0f)]
+        [InlineData(0f, 0.6f, 0.8f)]
+        public void OppositeDirectionsGiveAHalfTurn(float x, float y, float z)
         {
-            Vector3 from = new Vector3(0.6f, 0f, 0.8f);
-            Vector3 to = new Vector3(-0.6f, 0f, -0.8f);
+            Vector3 from = new Vector3(x, y, z);
+            Vector3 to = new Vector3(-x, -y, -z);
 
             Quaternion q = QuaterionUtil.CreateFromFromTo(from, to);
 
