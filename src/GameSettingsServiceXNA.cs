@@ -47,7 +47,7 @@ namespace Legend2007XNA
                             Game1.Instance.Tick();
                         }
 
-                        // Retrive the device
+                        // Retrieve the device
                         device = StorageDevice.EndShowStorageDeviceGuide(result);
 
                     }
@@ -101,8 +101,8 @@ namespace Legend2007XNA
             {
                 // XmlWriter.Create overwrites any existing Settings.sav.
                 writer = XmlWriter.Create(filename, options);
-                System.Xml.Serialization.XmlSerializer rr = new System.Xml.Serialization.XmlSerializer(typeof(List<PoleGameSetting>));
-                rr.Serialize(writer, settings);
+                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(List<PoleGameSetting>));
+                serializer.Serialize(writer, settings);
 
                 writer.Flush();
             }
@@ -119,9 +119,6 @@ namespace Legend2007XNA
         private static List<PoleGameSetting> DoLoadGame(StorageDevice device)
         {
             StorageContainer container = null;
-            XmlReaderSettings options = new XmlReaderSettings();
-
-            XmlReader reader = null;
 
             List<PoleGameSetting> toReturn = null;
             try
@@ -150,8 +147,8 @@ namespace Legend2007XNA
                 System.IO.StringReader sr = new StringReader(file);
 
                 // Open the file
-                System.Xml.Serialization.XmlSerializer rr = new System.Xml.Serialization.XmlSerializer(typeof(List<PoleGameSetting>));
-                toReturn = rr.Deserialize(sr) as List<PoleGameSetting>;
+                System.Xml.Serialization.XmlSerializer serializer = new System.Xml.Serialization.XmlSerializer(typeof(List<PoleGameSetting>));
+                toReturn = serializer.Deserialize(sr) as List<PoleGameSetting>;
 
                 sr.Close();
                 sr.Dispose();
@@ -162,10 +159,6 @@ namespace Legend2007XNA
             }
             finally
             {
-                // Close the reader
-                if (reader != null)
-                    reader.Close();
-
                 // Dispose the container, to commit changes
                 if (container != null)
                     container.Dispose();
