@@ -93,10 +93,10 @@ namespace Legend2007XNA
                 controllerState.StartPrev = controllerState.Start;
 
                 // Copy in current states
-                controllerState.A = (buttons.A == Microsoft.Xna.Framework.Input.ButtonState.Pressed) || keyboard.IsKeyDown(Keys.A);
-                controllerState.B = (buttons.B == Microsoft.Xna.Framework.Input.ButtonState.Pressed) || keyboard.IsKeyDown(Keys.B);
-                controllerState.X = (buttons.X == Microsoft.Xna.Framework.Input.ButtonState.Pressed) || keyboard.IsKeyDown(Keys.X);
-                controllerState.Y = (buttons.Y == Microsoft.Xna.Framework.Input.ButtonState.Pressed) || keyboard.IsKeyDown(Keys.Y);
+                controllerState.A = (buttons.A == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.A);
+                controllerState.B = (buttons.B == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.B);
+                controllerState.X = (buttons.X == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.X);
+                controllerState.Y = (buttons.Y == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.Y);
                 controllerState.LeftShoulder = (buttons.LeftShoulder == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.LeftShift);
                 controllerState.LeftStick = (buttons.LeftStick == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.LeftControl);
                 controllerState.RightShoulder = (buttons.RightShoulder == ButtonState.Pressed) || keyboard.IsKeyDown(Keys.RightShift);
