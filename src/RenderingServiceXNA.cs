@@ -976,7 +976,6 @@ namespace Legend2007XNA
             if (frametype.bIsMirror)
             {
                 FrameDesc frdUnMirrored = (FrameDesc)frametype.frmUnMirrored;
-                Texture2D texture = frdUnMirrored.Tag as Texture2D;
 
                 Game1.Instance.ForegroundBatch.Draw(
                     frdUnMirrored.Tag as Texture2D,
