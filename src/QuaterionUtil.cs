@@ -9,7 +9,7 @@ namespace Legend2007XNA
     public class QuaterionUtil
     {
         /// <summary>
-        /// Please note: This function assumes v1 and v2 are of unit vlength.
+        /// Please note: This function assumes v1 and v2 are of unit length.
         /// </summary>
         /// <see cref="http://www.euclideanspace.com/maths/algebra/vectors/angleBetween/index.htm"/>
         public static Quaternion CreateFromFromTo(Vector3 v1, Vector3 v2)
@@ -18,7 +18,7 @@ namespace Legend2007XNA
             Vector3 cross = Vector3.Cross(v1, v2);
             // For unit inputs uv is 1, so w = 1 + cos(angle). It approaches 0 when the vectors
             // point in opposite directions.
-            float uv = (float)Math.Sqrt((double)(v1.LengthSquared() * v2.LengthSquared()));
+            float uv = (float)Math.Sqrt(v1.LengthSquared() * v2.LengthSquared());
             float w = uv + d;
             // With nearly opposite vectors the cross product and w both vanish, so no axis can be
             // taken from them. A half turn (w = 0) about an axis perpendicular to v1 is used
