@@ -109,7 +109,7 @@ namespace Legend2007XNA
         {
             foreach (var cue in Cues)
             {
-                if (cue.IsPlaying == true)
+                if (cue.IsPlaying)
                     return true;
             }
             return false;
